@@ -133,6 +133,12 @@ namespace Xceed.Chart
 				manager.RemoveSerializationProvider(this);
 			}
 
+			IComponentChangeService changeService = (IComponentChangeService) GetService(typeof(IComponentChangeService));
+			if(changeService != null)
+			{
+				changeService.ComponentChanged -= new ComponentChangedEventHandler(this.OnComponentChanged);
+			}
+
 			base.Dispose(disposing);
 		}
 
@@ -144,6 +150,12 @@ namespace Xceed.Chart
 			if(manager != null)
 			{
 				manager.AddSerializationProvider(this);
+			}
+
+			IComponentChangeService changeService = (IComponentChangeService) GetService(typeof(IComponentChangeService));
+			if(changeService != null)
+			{
+				changeService.ComponentChanged += new ComponentChangedEventHandler(this.OnComponentChanged);
 			}
 		}
 
