@@ -16,7 +16,11 @@ namespace Xceed.Chart.Tests
 	{
 		private static Exception m_Error;
 
-		public static void WhenShown<T>( Action<T> action ) where T : Form
+		/// <summary>
+		/// Runs the action on the first visible form of type T, and of the given title if one is
+		/// given.
+		/// </summary>
+		public static void WhenShown<T>( Action<T> action, string sTitle = null ) where T : Form
 		{
 			Timer timer = new Timer();
 			timer.Interval = 100;
@@ -24,7 +28,7 @@ namespace Xceed.Chart.Tests
 			{
 				foreach( Form form in Application.OpenForms )
 				{
-					if( form is T && form.Visible )
+					if( form is T && form.Visible && ( sTitle == null || form.Text == sTitle ) )
 					{
 						timer.Dispose();
 						try

@@ -45,6 +45,7 @@ namespace Xceed.Chart.Core
 		{
 			Graphics g = e.Graphics;
 			g.Clear(Color.White);
+			base.OnPaint(e);
 			float fLeft = 4, fTop = 4, fRight = ClientSize.Width - 4, fBottom = ClientSize.Height - 4;
 			foreach (ChartLabel label in m_Labels)
 			{
