@@ -28,7 +28,23 @@ namespace Xceed.Chart
 		{
 			PrintPreviewDialog dialog = new PrintPreviewDialog();
 			dialog.Document = m_PrintDocument;
+
+			// Mono's preview dialog has a ToolBar whose Print button does nothing of itself; there
+			// the button prints the document here.
+			foreach( Control control in dialog.Controls )
+			{
+				if( control is ToolBar )
+					((ToolBar)control).ButtonClick += new ToolBarButtonClickEventHandler( this.ToolBar_ButtonClick );
+			}
+
 			return dialog.ShowDialog();
+		}
+
+		//************************************************
+		private void ToolBar_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+			if( e.Button.ToolTipText == "Print" )
+				m_PrintDocument.Print();
 		}
 
 		//************************************************

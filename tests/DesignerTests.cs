@@ -122,13 +122,20 @@ namespace Xceed.Chart.Tests
 
 		//************************************************
 		[Fact]
-		public void PrintVerb_PreviewsAPageHoldingTheChart()
+		public void PrintVerb_PreviewsThePageAndPrintsItToThePrinter()
 		{
 			AddBars();
 			Color barColor = ((BarSeries)m_Chart.Charts[0].Series[0]).BarFillEffect.Color;
+			string sPdfDir = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.UserProfile ), "PDF" );
+			int nPdfs = Directory.Exists( sPdfDir ) ? Directory.GetFiles( sPdfDir, "*.pdf" ).Length : 0;
 			Bitmap page = null;
 			Ui.WhenShown<PrintPreviewDialog>( dialog =>
 			{
+				// The preview's Print button sends the page to the default printer.
+				ToolBar toolbar = dialog.Controls.OfType<ToolBar>().Single();
+				typeof(ToolBar).GetMethod( "OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance )
+					.Invoke( toolbar, new object[] { new ToolBarButtonClickEventArgs( toolbar.Buttons[0] ) } );
+
 				PreviewPrintController controller = new PreviewPrintController();
 				dialog.Document.PrintController = controller;
 				dialog.Document.Print();
@@ -143,6 +150,10 @@ namespace Xceed.Chart.Tests
 				for( int y = 0; y < page.Height && !bFound; y += 2 )
 					bFound = page.GetPixel( x, y ).ToArgb() == barColor.ToArgb();
 			Assert.True( bFound, "no bar on the printed page" );
+
+			for( int i = 0; i < 100 && !( Directory.Exists( sPdfDir ) && Directory.GetFiles( sPdfDir, "*.pdf" ).Length > nPdfs ); i++ )
+				System.Threading.Thread.Sleep( 200 );
+			Assert.True( Directory.GetFiles( sPdfDir, "*.pdf" ).Length > nPdfs, "no PDF from the printer" );
 		}
 
 		//************************************************
