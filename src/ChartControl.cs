@@ -43,7 +43,6 @@ namespace Xceed.Chart
 		}
 
 		//************************************************
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public ChartToolbar Toolbar
 		{
 			get { return m_Toolbar; }

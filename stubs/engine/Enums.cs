@@ -12,7 +12,7 @@ namespace Xceed.Chart.Core
 	public enum ChartWallType { Back, Floor, Left }
 	public enum PredefinedTextLayout { DiagonalUp }
 	public enum MajorTickModeNumeric { CustomStep }
-	public enum PredefinedChartStyle { HorizontalLeft }
+	public enum PredefinedChartStyle { Vertical, HorizontalLeft }
 
 	public enum DataLabelsMode { Off }
 	public enum VerticalAlign { Top }
