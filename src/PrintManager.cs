@@ -44,7 +44,11 @@ namespace Xceed.Chart
 		private void ToolBar_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
 		{
 			if( e.Button.ToolTipText == "Print" )
+			{
+				// The preview left its own controller on the document; the page goes to the printer.
+				m_PrintDocument.PrintController = new StandardPrintController();
 				m_PrintDocument.Print();
+			}
 		}
 
 		//************************************************

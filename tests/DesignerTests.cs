@@ -131,7 +131,9 @@ namespace Xceed.Chart.Tests
 			Bitmap page = null;
 			Ui.WhenShown<PrintPreviewDialog>( dialog =>
 			{
-				// The preview's Print button sends the page to the default printer.
+				// Once the preview has painted its page, as a user sees it, its Print button sends the
+				// page to the default printer.
+				dialog.PrintPreviewControl.Refresh();
 				ToolBar toolbar = dialog.Controls.OfType<ToolBar>().Single();
 				typeof(ToolBar).GetMethod( "OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance )
 					.Invoke( toolbar, new object[] { new ToolBarButtonClickEventArgs( toolbar.Buttons[0] ) } );
