@@ -64,7 +64,8 @@ namespace Xceed.Chart
 			switch( Array.IndexOf( Actions, ((ToolStripItem)sender).Text ) )
 			{
 				case 0:
-					m_ChartCtrl.Wizard.ShowDialog();
+					using( NChartWizardForm wizard = m_ChartCtrl.Wizard )
+						wizard.ShowDialog();
 					break;
 				case 1:
 					m_ChartCtrl.ShowEditor();

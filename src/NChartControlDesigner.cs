@@ -86,7 +86,8 @@ namespace Xceed.Chart
 			ChartControl chart = (ChartControl) this.Control;
 
 			// call the wizard
-			chart.Wizard.ShowDialog();
+			using( NChartWizardForm wizard = chart.Wizard )
+				wizard.ShowDialog();
 			PropertyDescriptorCollection pc = TypeDescriptor.GetProperties(base.Component);
 			PropertyDescriptor pd = pc.Find("State" , true);
 			base.RaiseComponentChanged(pd, null, chart.State);			

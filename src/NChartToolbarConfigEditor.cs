@@ -21,15 +21,17 @@ namespace Xceed.Chart
 		public override Object EditValue( ITypeDescriptorContext context, IServiceProvider provider, Object inObj)
 		{
 			
-			NChartToolbarConfigForm ct = new NChartToolbarConfigForm();			
-			ct.m_ButtonConfig = (ChartToolbarButtonsArray) inObj;
+			using( NChartToolbarConfigForm ct = new NChartToolbarConfigForm() )
+			{
+				ct.m_ButtonConfig = (ChartToolbarButtonsArray) inObj;
 
-			if( ct.ShowDialog() == DialogResult.Cancel)
-				return inObj;
+				if( ct.ShowDialog() == DialogResult.Cancel)
+					return inObj;
 
-			((ChartToolbarButtonsArray)inObj).m_Toolbar.ButtonsConfig = ct.m_ButtonConfig;
+				((ChartToolbarButtonsArray)inObj).m_Toolbar.ButtonsConfig = ct.m_ButtonConfig;
 
-			return ct.m_ButtonConfig;
+				return ct.m_ButtonConfig;
+			}
 		}
 	}
 }

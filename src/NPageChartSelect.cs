@@ -62,6 +62,10 @@ namespace Xceed.Chart
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this.m_ImageList.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -93,9 +93,9 @@ namespace Xceed.Chart {
 			LightScheme lightScheme = LightScheme.No;
 			if(lightModel.LightSources.Count > 0) {
 				LightSource ls = (LightSource)lightModel.LightSources[0];
-				// A first light with negative X is taken as Soft Top Right, any other as Soft Top
-				// Left; other schemes are never chosen here.
-				if(ls.Position.X < 0)
+				// A first light with positive X (on the right) is taken as Soft Top Right, any other
+				// as Soft Top Left; other schemes are never chosen here.
+				if(ls.Position.X > 0)
 					lightScheme = LightScheme.SoftTopRight;
 				else
 					lightScheme = LightScheme.SoftTopLeft;

@@ -174,6 +174,13 @@ namespace Xceed.Chart.Tests
 			page.UpdatePageFromChart();
 			Assert.Equal( (int)LightScheme.SoftTopRight, lights.SelectedIndex );
 
+			// A chart whose first light stands on the left (negative X) reads as a left scheme.
+			LightSource left = new LightSource();
+			left.Position.X = -10f;
+			PreviewChart.LightModel.LightSources.Insert( 0, left );
+			page.UpdatePageFromChart();
+			Assert.Equal( (int)LightScheme.SoftTopLeft, lights.SelectedIndex );
+
 			PreviewChart.LightModel.SetPredefinedScheme( LightScheme.No );
 			page.UpdatePageFromChart();
 			Assert.Equal( (int)LightScheme.No, lights.SelectedIndex );

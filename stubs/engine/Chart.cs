@@ -182,7 +182,7 @@ namespace Xceed.Chart.Core
 		public LightScheme Scheme { get; private set; }
 		public ArrayList LightSources { get { return m_LightSources; } }
 
-		// Positive X is the viewer's left: SoftTopLeft's light has X >= 0, SoftTopRight's X < 0.
+		// Negative X is the viewer's left: SoftTopLeft's light has X < 0, SoftTopRight's X > 0.
 		public void SetPredefinedScheme(LightScheme scheme)
 		{
 			Scheme = scheme;
@@ -193,11 +193,11 @@ namespace Xceed.Chart.Core
 					break;
 				case LightScheme.SoftTopLeft:
 				case LightScheme.ShinyTopLeft:
-					AddLight(10f, 10f, 10f);
+					AddLight(-10f, 10f, 10f);
 					break;
 				case LightScheme.SoftTopRight:
 				case LightScheme.ShinyTopRight:
-					AddLight(-10f, 10f, 10f);
+					AddLight(10f, 10f, 10f);
 					break;
 				case LightScheme.MetallicLustre:
 					AddLight(0f, 10f, 10f);
